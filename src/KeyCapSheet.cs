@@ -1,5 +1,5 @@
 using BinaryDomainConfiguration;
-using KeyCaps;
+using static KeyCaps;
 
 /// <summary>
 /// Maps keyboard and mouse input to the short labels drawn on key caps, and holds the placement of

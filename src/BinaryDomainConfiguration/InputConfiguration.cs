@@ -378,7 +378,7 @@ namespace BinaryDomainConfiguration
             {
                 //The config is already loaded so we need to match the data
                 //Keyboard data
-                for (int i = 0; i < (int)KeyCaps.InputDataKey.INPUT_LAST; i++)
+                for (int i = 0; i < (int)KeyCaps.InputDataKey.MAX_BUTTONS; i++)
                 {
                     // This loop matches on mKeyID instead of indexing, so it does not depend on
                     // list order. An action with no button in the list is skipped.
@@ -436,7 +436,7 @@ namespace BinaryDomainConfiguration
             else
             {
                 //The config has not been loaded so set defaults
-                for (int i = 0; i < (int)KeyCaps.InputDataKey.INPUT_LAST; i++)
+                for (int i = 0; i < (int)KeyCaps.InputDataKey.MAX_BUTTONS; i++)
                 {
                     foreach (ButtonConfig buttonConfig in m_ButtonList)
                     {
@@ -990,7 +990,7 @@ namespace BinaryDomainConfiguration
         /// </summary>
         public void ResetKeyboardConfig()
         {
-            for (int i = 0;i < (int)KeyCaps.InputDataKey.INPUT_LAST;i++)
+            for (int i = 0;i < (int)KeyCaps.InputDataKey.MAX_BUTTONS;i++)
             {
                 switch ((KeyCaps.InputDataKey)i)
                 {
@@ -1100,7 +1100,7 @@ namespace BinaryDomainConfiguration
             {
                 if (save.m_ProductGuid == guid)
                 {
-            for (int i = 0; i < (int)KeyCaps.InputDataKey.INPUT_LAST; i++)
+            for (int i = 0; i < (int)KeyCaps.InputDataKey.MAX_BUTTONS; i++)
             {
                         switch ((KeyCaps.InputDataKey)i)
                         {
@@ -1515,7 +1515,7 @@ namespace BinaryDomainConfiguration
             {
                 if (GlobalDefs.g_PadSaveData[i].m_ProductGuid == guid)
                 {
-            for (int j = 0; j < (int)KeyCaps.InputDataKey.INPUT_LAST; j++)
+            for (int j = 0; j < (int)KeyCaps.InputDataKey.MAX_BUTTONS; j++)
             {
                         // GetConfig copies save entry j into m_ButtonList[j], so it relies on the
                         // same rule: list order must match the enum order. The search loops in
@@ -1684,7 +1684,7 @@ namespace BinaryDomainConfiguration
                 #region Keyboard Data
                 case (PadInfo.PAD_TYPE.PAD_TYPE_KEYBOARD):
                 {
-                    for (int i = 0; i < (int)KeyCaps.InputDataKey.INPUT_LAST; i++)
+                    for (int i = 0; i < (int)KeyCaps.InputDataKey.MAX_BUTTONS; i++)
                     {
                         foreach (ButtonConfig buttonConfig in m_ButtonList)
                         {
@@ -1716,7 +1716,7 @@ namespace BinaryDomainConfiguration
                             // ends at the first match.
                             if (save.m_ProductGuid == pad.mProductGuid)
                             {
-                                for (int i = 0; i < (int)KeyCaps.InputDataKey.INPUT_LAST; i++)
+                                for (int i = 0; i < (int)KeyCaps.InputDataKey.MAX_BUTTONS; i++)
                                 {
                                     foreach (ButtonConfig buttonConfig in m_ButtonList)
                                     {
@@ -1763,7 +1763,7 @@ namespace BinaryDomainConfiguration
                         #region Keyboard Device
                     FixLayout();
 
-                    for (int i = 0; i < (int)KeyCaps.InputDataKey.INPUT_LAST; i++)
+                    for (int i = 0; i < (int)KeyCaps.InputDataKey.MAX_BUTTONS; i++)
                     {
                         foreach (ButtonConfig buttonConfig in m_ButtonList)
                         {
@@ -2267,6 +2267,10 @@ namespace BinaryDomainConfiguration
         /// </summary>
         private void m_MouseSensitivity_Scroll(object sender, EventArgs e)
         {
+            // Mono's TrackBar raises Scroll when its handle is created, before Load has bound the
+            // device list; there is no device to save for then.
+            if (m_ControllerDropDown.SelectedIndex == -1) return;
+
             PadInfo pad = (PadInfo)m_ControllerDropDown.Items[m_ControllerDropDown.SelectedIndex];
             switch (pad.mPadType)
             {

@@ -13,16 +13,21 @@ namespace BinaryDomainConfiguration
         [STAThread]
         static void Main()
         {
+            Setup();
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+
+        internal static void Setup()
+        {
             // Defaults are set up before the user's saved config is loaded, and all of this runs
             // before the form is shown.
             GlobalDefs.SetupDefaults();
             LoadDefaultConfigs();
 
             DllExterns._LoadUserConfig(ref GlobalDefs.g_SystemConfigFile, ref GlobalDefs.g_bLoadedUserConfig);
-
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm());
         }
 
         static void LoadDefaultConfigs()

@@ -33,19 +33,14 @@ namespace Configuration.Tests
         }
 
         /// <summary>
-        /// Program's start-up, then the main window with each of its pages shown once.
+        /// Program's start-up, then the main window.
         /// </summary>
         public static MainForm Start()
         {
             Program.Setup();
             MainForm form = new MainForm();
             form.Show();
-            TabControl tabs = Find<TabControl>(form, "m_TabControl");
-            for (int i = tabs.TabCount - 1; i >= 0; i--)
-            {
-                tabs.SelectedIndex = i;
-                Pump(50);
-            }
+            Pump(100);
             return form;
         }
 

@@ -61,6 +61,9 @@ namespace BinaryDomainConfiguration
 
             m_FOVGameScroll.SmallChange = 1;
             m_FOVAimScroll.SmallChange = 1;
+            // InitializeComponent gives the sliders a Value inside this range before the handlers
+            // are wired: Mono's TrackBar keeps a Value below Minimum and raises ValueChanged when it
+            // moves it up as its handle is created, which would overwrite the loaded field of view.
 
         }// END OF CONSTRUCTOR      
 
@@ -247,17 +250,23 @@ namespace BinaryDomainConfiguration
             // m_FOVGameScroll
             // 
             this.m_FOVGameScroll.Location = new Point(6, 329);
+            this.m_FOVGameScroll.Maximum = 80;
+            this.m_FOVGameScroll.Minimum = 20;
             this.m_FOVGameScroll.Name = "m_FOVGameScroll";
             this.m_FOVGameScroll.Size = new Size(372, 45);
             this.m_FOVGameScroll.TabIndex = 47;
+            this.m_FOVGameScroll.Value = 20;
             this.m_FOVGameScroll.ValueChanged += new EventHandler(this.m_FOVGameScroll_ValueChanged);
             // 
             // m_FOVAimScroll
             // 
             this.m_FOVAimScroll.Location = new Point(8, 400);
+            this.m_FOVAimScroll.Maximum = 80;
+            this.m_FOVAimScroll.Minimum = 20;
             this.m_FOVAimScroll.Name = "m_FOVAimScroll";
             this.m_FOVAimScroll.Size = new Size(372, 45);
             this.m_FOVAimScroll.TabIndex = 48;
+            this.m_FOVAimScroll.Value = 20;
             this.m_FOVAimScroll.ValueChanged += new EventHandler(this.m_FOVAimScroll_ValueChanged);
             // 
             // m_Reset

@@ -513,9 +513,11 @@ namespace BinaryDomainConfiguration
             // m_MouseSensitivityScroll
             // 
             this.m_MouseSensitivityScroll.Location = new System.Drawing.Point(27, 550);
+            this.m_MouseSensitivityScroll.Minimum = 1;
             this.m_MouseSensitivityScroll.Name = "m_MouseSensitivityScroll";
             this.m_MouseSensitivityScroll.Size = new System.Drawing.Size(372, 45);
             this.m_MouseSensitivityScroll.TabIndex = 46;
+            this.m_MouseSensitivityScroll.Value = 1;
             this.m_MouseSensitivityScroll.ValueChanged += new System.EventHandler(this.m_MouseSensitivity_Scroll);
             this.m_MouseSensitivityScroll.Scroll += new System.EventHandler(this.m_MouseSensitivity_Scroll);
             // 

@@ -62,6 +62,9 @@ namespace BinaryDomainConfiguration
             m_MouseSensitivityScroll.Minimum = mouse_scroll_min;
             m_MouseSensitivityScroll.Maximum = mouse_scroll_max;
             m_MouseSensitivityScroll.SmallChange = scroll_small_change;
+            // InitializeComponent gives the slider a Value inside its range before the handler is
+            // wired: Mono's TrackBar keeps a Value below Minimum and raises Scroll and ValueChanged
+            // when it moves it up as its handle is created, before Load has bound the device list.
 
             // Defaults are written before Load runs. Reset_Form fills the keyboard buttons from
             // g_KeyboardConfig in both of its branches, so without this a first run would show
@@ -2267,10 +2270,6 @@ namespace BinaryDomainConfiguration
         /// </summary>
         private void m_MouseSensitivity_Scroll(object sender, EventArgs e)
         {
-            // Mono's TrackBar raises Scroll when its handle is created, before Load has bound the
-            // device list; there is no device to save for then.
-            if (m_ControllerDropDown.SelectedIndex == -1) return;
-
             PadInfo pad = (PadInfo)m_ControllerDropDown.Items[m_ControllerDropDown.SelectedIndex];
             switch (pad.mPadType)
             {

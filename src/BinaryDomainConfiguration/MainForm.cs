@@ -16,9 +16,19 @@ namespace BinaryDomainConfiguration
             InitializeComponent();
         }// END OF CONSTRUCTOR
 
+        /// <summary>
+        /// A page fills itself when it is first shown, and OK collects from every page, so each is
+        /// shown once as the window opens.
+        /// </summary>
         private void MainForm_Load(object sender, EventArgs e)
         {
             m_LanguageConfiguration.Reset_Form();
+
+            foreach (TabPage page in m_TabControl.TabPages)
+            {
+                m_TabControl.SelectedTab = page;
+            }
+            m_TabControl.SelectedIndex = 0;
         }//END OF Load Method
 
         /// <summary>
@@ -34,10 +44,49 @@ namespace BinaryDomainConfiguration
             base.WndProc(ref m);
         }//END OF WndProc Method
 
+        /// <summary>
+        /// Saves the user config and closes. The input page keeps the globals up to date as it
+        /// changes; the graphics and audio pages hand in their choices here.
+        /// </summary>
         private void m_OKButton_Click(object sender, EventArgs e)
         {
+            m_GraphicsConfiguration.CollectSaveData();
+            m_AudioConfiguration.CollectSaveData();
+            CollectSaveData();
+
+            DllExterns._SaveUserConfig(ref GlobalDefs.g_SystemConfigFile, GlobalDefs.g_KeyboardConfig, GlobalDefs.g_PadSaveData, GlobalDefs.g_NumPadSaveData, GlobalDefs.g_XboxSensitivity);
             Close();
         }//END OF m_OKButton_Click Method
+
+        /// <summary>
+        /// Puts the pages' choices into the saved record. The volume, the fields of view and the
+        /// voice language are written into it as they change.
+        /// </summary>
+        void CollectSaveData()
+        {
+            OuputAdapterInfo graphics = GlobalDefs.g_GraphicsConfig;
+
+            GlobalDefs.g_SystemConfigFile.m_GraphicsDeviceGuid = graphics.m_DeviceGuid;
+            GlobalDefs.g_SystemConfigFile.m_AdapterID = graphics.m_AdapterID;
+            GlobalDefs.g_SystemConfigFile.m_GraphicsAdapaterDescription = graphics.m_AdapaterDescription;
+            GlobalDefs.g_SystemConfigFile.m_Width = graphics.m_Resolution.m_Width;
+            GlobalDefs.g_SystemConfigFile.m_Height = graphics.m_Resolution.m_Height;
+            GlobalDefs.g_SystemConfigFile.m_Refresh = graphics.m_Resolution.m_Refresh;
+            GlobalDefs.g_SystemConfigFile.m_AntiAlias = graphics.m_AntiAlias;
+            GlobalDefs.g_SystemConfigFile.m_Shadow = graphics.m_Shadow;
+            GlobalDefs.g_SystemConfigFile.m_SSAO = graphics.m_SSAO;
+            GlobalDefs.g_SystemConfigFile.m_Windowed = graphics.m_Windowed;
+            GlobalDefs.g_SystemConfigFile.m_MotionBlur = graphics.m_MotionBlur;
+            GlobalDefs.g_SystemConfigFile.m_bVSync = graphics.m_bVSync;
+
+            GlobalDefs.g_SystemConfigFile.m_InputDisplayIcon = graphics.m_InputDisplayIcon;
+            GlobalDefs.g_SystemConfigFile.m_AxisInversion = graphics.m_AxisInversion;
+            GlobalDefs.g_SystemConfigFile.m_ControlLayout = graphics.m_ControlLayout;
+            GlobalDefs.g_SystemConfigFile.m_Vibration = graphics.m_Vibration;
+
+            GlobalDefs.g_SystemConfigFile.m_AudioAdapterName = GlobalDefs.g_SoundConfig.DeviceName;
+            GlobalDefs.g_SystemConfigFile.m_InputAudioAdapterDescription = GlobalDefs.g_InputSoundConfig.m_Description;
+        }//END OF CollectSaveData Method
 
         private void m_CancelButton_Click(object sender, EventArgs e)
         {

@@ -28,6 +28,7 @@ namespace BinaryDomainConfiguration
             LoadDefaultConfigs();
 
             DllExterns._LoadUserConfig(ref GlobalDefs.g_SystemConfigFile, ref GlobalDefs.g_bLoadedUserConfig);
+            DllExterns._LoadInputConfig(GlobalDefs.g_KeyboardConfig, GlobalDefs.g_PadSaveData, ref GlobalDefs.g_NumPadSaveData, ref GlobalDefs.g_XboxSensitivity);
         }
 
         static void LoadDefaultConfigs()

@@ -421,6 +421,9 @@ namespace BinaryDomainConfiguration
                 m_GraphicsAdapterCombo.DataSource = m_GraphicsAdapterList;
                 m_GraphicsAdapterCombo.DisplayMember = "DisplayName";
                 m_GraphicsAdapterCombo.SelectedIndex = 0;
+                // Registered once the adapters are bound, not in InitializeComponent: the
+                // no-adapter branch below selects a placeholder with no adapter behind it.
+                m_GraphicsAdapterCombo.SelectedIndexChanged += new EventHandler(m_GraphicsAdapterCombo_SelectedIndexChanged);
 
                 m_ResolutionCombo.DataSource = null;
                 m_ResolutionCombo.Items.Clear();

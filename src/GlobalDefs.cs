@@ -43,6 +43,12 @@ public class GlobalDefs
 
         g_XboxSensitivity = 4;
 
+        // The graphics page sets the fields of view only when there is an adapter; without one
+        // these are saved, and a saved value outside the sliders' 20..80 would throw on the next
+        // start.
+        g_SystemConfigFile.m_FOVGame = 38;
+        g_SystemConfigFile.m_FOVAim = 26;
+
         g_SoundConfig.mDisplayName = "None";
         g_SoundConfig.DeviceName= "None";
         g_SoundConfig.DeviceID= "None";

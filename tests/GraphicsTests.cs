@@ -65,9 +65,13 @@ namespace Configuration.Tests
                 Harness.Find<Button>(form, "m_OKButton").PerformClick();
             }
 
+            // With the adapters back, the saved config opens, though this page set none of it.
+            System.IO.File.WriteAllText(System.Environment.GetEnvironmentVariable("CONFIGTOOL_DEVICES"), Harness.ExampleDevices);
+            DllExterns._Reset();
             using (MainForm form = Harness.Start())
             {
                 Assert.Equal(30, Harness.Find<TrackBar>(form, "m_VolumeScroll").Value);
+                Assert.Equal(38, Harness.Find<TrackBar>(form, "m_FOVGameScroll").Value);
             }
         }
 

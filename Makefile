@@ -1,9 +1,11 @@
 # `make test` builds the program, its stand-ins and the tests, and runs the tests under Xvfb.
 # `make run` builds them and starts the program with the stand-ins (on $DISPLAY).
+# `make example` builds them and runs the key-cap example (on $DISPLAY).
 
 NUGET_PACKAGES ?= $(HOME)/.nuget/packages
 XUNIT_CONSOLE = $(NUGET_PACKAGES)/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 PROGRAM = src/BinaryDomainConfiguration/bin/Debug/net48/Configuration.exe
+EXAMPLE = examples/KeyCapExample/bin/Debug/net48/KeyCapExample.exe
 
 # The stand-ins' settings: the devices file, the pad press file and the user config file.
 export CONFIGTOOL_DEVICES ?= $(CURDIR)/stubs/devices.txt
@@ -13,6 +15,7 @@ export MONO_IOMAP = all
 
 all: stubs/native/libConfigNative.so
 	dotnet build tests/Configuration.Tests.csproj
+	dotnet build examples/KeyCapExample/KeyCapExample.csproj
 
 stubs/native/libConfigNative.so: stubs/native/ConfigNative.c
 	gcc -shared -fPIC -O2 -Wall -o $@ $< -lX11
@@ -23,4 +26,7 @@ test: all
 run: all
 	mono $(PROGRAM)
 
-.PHONY: all test run
+example: all
+	mono $(EXAMPLE) examples/KeyCapExample
+
+.PHONY: all test run example

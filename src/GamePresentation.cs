@@ -3,6 +3,8 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Windows.Forms;
+using BinaryDomainConfiguration;
+using Microsoft.DirectX.DirectInput;
 
 public struct sSavePressInfo
 {
@@ -233,8 +235,17 @@ public class KeyCaps
     /// </summary>
     public static KeyCaps m_Instance = new KeyCaps();
 
+    /// <summary>
+    /// The game's way in: KeyCapSheet.GetKeyName names keys through the first attached keyboard,
+    /// as the Input page does.
+    /// </summary>
     public void InitialiseKeyCap()
     {
+        foreach (DeviceInstance di in Manager.GetDevices(DeviceClass.Keyboard, EnumDevicesFlags.AttachedOnly))
+        {
+            BD_Keyboard.g_Keyboard = new BD_Keyboard(new Device(di.InstanceGuid));
+            break;
+        }
     }
 
     public enum InputDataKey

@@ -53,10 +53,8 @@ namespace Microsoft.DirectX.DirectInput
         public static DeviceList GetDevices(DeviceClass deviceClass, EnumDevicesFlags flags)
         {
             DeviceList list = new DeviceList();
-            IntPtr display = X11.XOpenDisplay(IntPtr.Zero);
-            if (display != IntPtr.Zero)
+            if (X11.Display != IntPtr.Zero)
             {
-                X11.XCloseDisplay(display);
                 list.Add(new DeviceInstance { InstanceGuid = CoreKeyboardGuid });
             }
             return list;
@@ -95,19 +93,12 @@ namespace Microsoft.DirectX.DirectInput
 
         public void Acquire()
         {
-            if (m_Display == IntPtr.Zero)
-            {
-                m_Display = X11.XOpenDisplay(IntPtr.Zero);
-            }
+            m_Display = X11.Display;
         }
 
         public void Unacquire()
         {
-            if (m_Display != IntPtr.Zero)
-            {
-                X11.XCloseDisplay(m_Display);
-                m_Display = IntPtr.Zero;
-            }
+            m_Display = IntPtr.Zero;
         }
 
         public KeyboardState GetCurrentKeyboardState()
@@ -143,6 +134,23 @@ namespace Microsoft.DirectX.DirectInput
 
     static class X11
     {
+        static IntPtr s_Display = IntPtr.Zero;
+
+        /// <summary>
+        /// One connection a process: the X server refuses connections made in quick succession.
+        /// </summary>
+        public static IntPtr Display
+        {
+            get
+            {
+                if (s_Display == IntPtr.Zero)
+                {
+                    s_Display = XOpenDisplay(IntPtr.Zero);
+                }
+                return s_Display;
+            }
+        }
+
         // Scan codes of the extended keys and the X keycodes of the same keys (evdev code + 8).
         // Below 0x59 a scan code is the evdev code, so its X keycode is the scan code + 8.
         static readonly int[] s_ExtendedScanCodes = { 0x9C, 0x9D, 0xB5, 0xB7, 0xB8, 0xC5, 0xC7, 0xC8, 0xC9, 0xCB, 0xCD, 0xCF, 0xD0, 0xD1, 0xD2, 0xD3, 0xDB, 0xDC, 0xDD };
@@ -159,10 +167,7 @@ namespace Microsoft.DirectX.DirectInput
         }
 
         [DllImport("libX11.so.6")]
-        public static extern IntPtr XOpenDisplay(IntPtr name);
-
-        [DllImport("libX11.so.6")]
-        public static extern int XCloseDisplay(IntPtr display);
+        static extern IntPtr XOpenDisplay(IntPtr name);
 
         [DllImport("libX11.so.6")]
         public static extern int XQueryKeymap(IntPtr display, byte[] keys);

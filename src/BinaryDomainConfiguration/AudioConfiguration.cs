@@ -247,6 +247,8 @@ namespace BinaryDomainConfiguration
             if (iNumAudioDevices > 0)
             {
                 bValidAudioDevice = true;
+                // A rescan can find outputs where there were none, and the choice was locked then.
+                m_AudioAdapterCombo.Enabled = true;
 
                 oSoundCardInfo = new SoundCardInfo();
                 oSoundCardInfo.DeviceID = "Default";

@@ -85,7 +85,7 @@ namespace Microsoft.DirectX.DirectInput
         IntPtr m_Display = IntPtr.Zero;
 
         /// <summary>
-        /// The only device there is is the core keyboard, so the instance needs no keeping.
+        /// The core keyboard is the only device, so the instance needs no keeping.
         /// </summary>
         public Device(Guid instanceGuid)
         {

@@ -39,14 +39,14 @@ namespace Configuration.Tests
             }
 
             System.IO.File.WriteAllText(System.Environment.GetEnvironmentVariable("CONFIGTOOL_DEVICES"),
-                Harness.ExampleDevices.Replace("adapter 0x1002", "# adapter 0x1002").Replace("output", "# output"));
+                Harness.ExampleDevices.Replace("adapter 0x1002", "# adapter 0x1002").Replace("Stand-in Headphones", "Stand-in Earphones"));
             DllExterns._Reset();
 
             using (MainForm form = Harness.Start())
             {
                 Assert.Equal("Stand-in Graphics Adapter 1", Harness.Find<ComboBox>(form, "m_GraphicsAdapterCombo").Text);
                 Assert.Equal("MLAA", Harness.Find<ComboBox>(form, "m_AntiAliasCombo").Text);
-                Assert.Equal(new[] { "None" }, Harness.Items(form, "m_AudioAdapterCombo"));
+                Assert.Equal("Default", Harness.Find<ComboBox>(form, "m_AudioAdapterCombo").Text);
             }
         }
 

@@ -78,6 +78,10 @@ namespace Configuration.Tests
         {
             using (MainForm form = StartOnInputPage(2))
             {
+                // A pad seen for the first time is saved with the defaults that Reset shows.
+                Assert.Equal("Button 6", Shown(form, "m_ButtonLT"));
+                Assert.Equal("Button 7", Shown(form, "m_ButtonRT"));
+
                 Harness.Hover(Harness.Find<Button>(form, "m_ButtonA"));
                 Harness.PadPress("0 button 5");
 

@@ -17,7 +17,7 @@ namespace BinaryDomainConfiguration
             mPressInfo = new sPressInfo();
             mKeyboardKey = 0;
             mPressInfo.m_Type = sPressInfo.PressType.PT_None;
-            mKeyboardKey = 0;
+            mMouseButton = -1;
         }
 
         /// <summary>

@@ -271,7 +271,10 @@ namespace BinaryDomainConfiguration
             //Create the keyboard for parsing input
             DeviceList devList = Manager.GetDevices(DeviceClass.Keyboard, EnumDevicesFlags.AttachedOnly);
             // Only the first attached keyboard is wrapped; the loop leaves after one device.
-            // BD_Keyboard.g_Keyboard is polled in InputUpdateTimer_Tick and released in Shutdown.
+            // BD_Keyboard.g_Keyboard is polled in InputUpdateTimer_Tick and released in Shutdown,
+            // or here when a device change rebuilds the form.
+            if (BD_Keyboard.g_Keyboard != null)
+                BD_Keyboard.g_Keyboard.Shutdown();
             foreach (DeviceInstance di in devList)
             {
                 //Create the device
@@ -1140,11 +1143,11 @@ namespace BinaryDomainConfiguration
                                 save.m_KeyCofig[i].m_Type = sSavePressInfo.PressType.PT_Button;
                                 break;
                             case (KeyCaps.InputDataKey.INPUT_LT):
-                                save.m_KeyCofig[i].m_Index = 7;
+                                save.m_KeyCofig[i].m_Index = 6;
                                 save.m_KeyCofig[i].m_Type = sSavePressInfo.PressType.PT_Button;
                                 break;
                             case (KeyCaps.InputDataKey.INPUT_RT):
-                                save.m_KeyCofig[i].m_Index = 6;
+                                save.m_KeyCofig[i].m_Index = 7;
                                 save.m_KeyCofig[i].m_Type = sSavePressInfo.PressType.PT_Button;
                                 break;
                             // UP and DOWN share axis 1, and LEFT and RIGHT share axis 0. One axis

@@ -289,11 +289,24 @@ public class KeyCaps
 
 
     /// <summary>
+    /// The bitmap of the last GetCap, kept locked so that the pixels it handed out stay valid.
+    /// </summary>
+    static System.Drawing.Bitmap m_CapBitmap;
+    static System.Drawing.Imaging.BitmapData m_CapData;
+
+    /// <summary>
     /// Draws Key in bold white, centred, into a width x height 32-bit ARGB bitmap and returns the
-    /// pixel pointer and byte count through data and dataSize.
+    /// pixel pointer and byte count through data and dataSize. The pixels stay valid until the
+    /// next call.
     /// </summary>
     public static void GetCap(uint width, uint height, string Key, ref IntPtr data, ref int dataSize)
     {
+        if (m_CapBitmap != null)
+        {
+            m_CapBitmap.UnlockBits(m_CapData);
+            m_CapBitmap.Dispose();
+        }
+
         int size = (int)height;
         FontStyle style = FontStyle.Bold;
 
@@ -312,9 +325,13 @@ public class KeyCaps
 
         // Rescales the font so the measured text height matches the bitmap height. With height 32
         // the first font is 128pt; if that measures 150 px tall, the new size is 128 * 32 / 150,
-        // about 27.3pt.
-        FontSize *= (float)size / stringSize.Height;
+        // about 27.3pt. An empty Key measures zero tall and keeps the first size.
+        if (stringSize.Height > 0)
+        {
+            FontSize *= (float)size / stringSize.Height;
+        }
 
+        font.Dispose();
         font = new Font("Lucida Sans Unicode", FontSize, style);
 
         stringSize = g.MeasureString(Key, font, ((int)width) * 4, StringFormat.GenericTypographic);
@@ -324,14 +341,13 @@ public class KeyCaps
         g.DrawString(Key, font, System.Drawing.Brushes.White, new PointF(((float)width - stringSize.Width) / 2, ((float)height - stringSize.Height) / 2), StringFormat.GenericTypographic);
 
         System.Drawing.Rectangle rect;
-        // LockBits needs a rectangle inside the bitmap, so the text size is clamped to the bitmap
-        // size.
-        rect = new System.Drawing.Rectangle(0, 0, System.Convert.ToInt32(Math.Ceiling(stringSize.Width)), System.Convert.ToInt32(Math.Ceiling(stringSize.Height)));
+        // The text is centred, so the whole bitmap is locked. LockBits needs a rectangle inside
+        // the bitmap.
+        rect = new System.Drawing.Rectangle(0, 0, bitMap.Width, bitMap.Height);
         rect.Height = Math.Min(rect.Height, bitMap.Height);
         rect.Width = Math.Min(rect.Width, bitMap.Width);
 
-        // An empty Key measures zero, and a zero-sized rectangle cannot be locked, so the whole
-        // bitmap is used instead.
+        // A zero-sized rectangle cannot be locked, so the whole bitmap is used instead.
         if (rect.Width == 0)
         {
             rect.Width = (int)width;
@@ -349,7 +365,9 @@ public class KeyCaps
         // each, the stride is 256 and dataSize is 8192.
         dataSize = Math.Abs(bmpData.Stride) * bitMap.Height;
 
-        bitMap.UnlockBits(bmpData);
+        m_CapBitmap = bitMap;
+        m_CapData = bmpData;
+        font.Dispose();
         g.Dispose();
 
     }

@@ -214,7 +214,7 @@ public class KeyCapSheet
         new KeyCapData{ m_XOff = 4, m_YOff = 4, m_Height = 24, m_Width = 24, m_Key = KeyCaps.InputDataKey.INPUT_B , m_Id = KeyCapSheetID.B_KIGOU},
         new KeyCapData{ m_XOff = 4, m_YOff = 4, m_Height = 24, m_Width = 24, m_Key = KeyCaps.InputDataKey.INPUT_X , m_Id = KeyCapSheetID.X_KIGOU},
         new KeyCapData{ m_XOff = 4, m_YOff = 4, m_Height = 24, m_Width = 24, m_Key = KeyCaps.InputDataKey.INPUT_Y , m_Id = KeyCapSheetID.Y_KIGOU},
-        new KeyCapData{ m_XOff = 4, m_YOff = 4, m_Height = 24, m_Width = 24, m_Key = KeyCaps.InputDataKey.INPUT_B , m_Id = KeyCapSheetID.DPAD_KIGOU},
+        new KeyCapData{ m_XOff = 4, m_YOff = 4, m_Height = 24, m_Width = 24, m_Key = KeyCaps.InputDataKey.INPUT_DUP, m_Id = KeyCapSheetID.DPAD_KIGOU},
         new KeyCapData{ m_XOff = 20, m_YOff = 4, m_Height = 24, m_Width = 24, m_Key = KeyCaps.InputDataKey.INPUT_LEFT, m_Id = KeyCapSheetID.LEFT_KIGOU},
         new KeyCapData{ m_XOff = 20, m_YOff = 4, m_Height = 24, m_Width = 24, m_Key = KeyCaps.InputDataKey.INPUT_RIGHT, m_Id = KeyCapSheetID.RIGHT_KIGOU},
         new KeyCapData{ m_XOff = 20, m_YOff = 4, m_Height = 24, m_Width = 24, m_Key = KeyCaps.InputDataKey.INPUT_START, m_Id = KeyCapSheetID.START_KIGOU},

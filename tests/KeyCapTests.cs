@@ -36,6 +36,21 @@ namespace Configuration.Tests
             // 32-bit ARGB: blue, green, red and alpha bytes; the label is opaque white on clear.
             Assert.Contains(Enumerable.Range(0, dataSize / 4), i => pixels[4 * i] == 255 && pixels[4 * i + 1] == 255 && pixels[4 * i + 2] == 255 && pixels[4 * i + 3] == 255);
             Assert.Contains(Enumerable.Range(0, dataSize / 4), i => pixels[4 * i + 3] == 0);
+
+            // The pixels stay as drawn while the game reads them, after a collection too.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            byte[] later = new byte[dataSize];
+            Marshal.Copy(data, later, 0, dataSize);
+            Assert.Equal(pixels, later);
+        }
+
+        [Fact]
+        public void EachSymbolRowShowsADifferentInput()
+        {
+            var symbols = KeyCapSheet.CapSheet.Where(row => row.m_Id.ToString().EndsWith("_KIGOU")).Select(row => row.m_Key).ToList();
+
+            Assert.Equal(symbols.Count, symbols.Distinct().Count());
         }
     }
 }

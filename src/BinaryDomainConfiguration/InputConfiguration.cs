@@ -293,7 +293,7 @@ namespace BinaryDomainConfiguration
                 m_ControlLayoutCombo.SelectedIndex = GlobalDefs.g_SystemConfigFile.m_ControlLayout;
                 // Only a stored 1 shows vibration as on; any other value leaves the box unchecked.
                 // The checkbox handler writes back 1 or 0.
-                m_VibrationCheck.Checked = GlobalDefs.g_SystemConfigFile.m_Vibration == 1 ? true : false;
+                m_VibrationCheck.Checked = GlobalDefs.g_SystemConfigFile.m_Vibration == 1;
             }
             else
             {
@@ -321,7 +321,7 @@ namespace BinaryDomainConfiguration
             pad.mInstanceGuid = GlobalDefs.GUID_NULL;
             pad.mPadType = PadInfo.PAD_TYPE.PAD_TYPE_KEYBOARD;
             pad.mInstanceID = 0;
-            pad.mProductName = BinaryDomainConfiguration.TextStore.LocalisedText.Keyboard;
+            pad.mProductName = LocalisedText.Keyboard;
             m_InputDeviceList.Add(pad);
 
 
@@ -333,7 +333,7 @@ namespace BinaryDomainConfiguration
                 pad.mInstanceGuid = GlobalDefs.GUID_NULL;
                 pad.mPadType = PadInfo.PAD_TYPE.PAD_TYPE_XBOX;
                 pad.mInstanceID = 0;
-                pad.mProductName = BinaryDomainConfiguration.TextStore.LocalisedText.Xbox;
+                pad.mProductName = LocalisedText.Xbox;
                 m_InputDeviceList.Add(pad);
             }
 
@@ -407,17 +407,16 @@ namespace BinaryDomainConfiguration
                 m_MouseSensitivityScroll.Value = m_MouseSensitivity;
 
                 //Now find and match the controllers - if its a new conrtoller we need to put it in the list and set some auto default values here
-                foreach (PadInfo pad1 in m_InputDeviceList)
+                foreach (PadInfo inputDevice in m_InputDeviceList)
                 {
                     // Only legacy pads get save slots. The keyboard keeps its data in
                     // g_KeyboardConfig, and the Xbox pad keeps only g_XboxSensitivity.
-                    if (pad1.mPadType == PadInfo.PAD_TYPE.PAD_TYPE_LEGACY)
+                    if (inputDevice.mPadType == PadInfo.PAD_TYPE.PAD_TYPE_LEGACY)
                     {
                         bool find = false;
-                        find = false;
                         foreach (PadSaveData save in GlobalDefs.g_PadSaveData)
                         {
-                            if (save.m_ProductGuid == pad1.mProductGuid)
+                            if (save.m_ProductGuid == inputDevice.mProductGuid)
                             {
                                 find = true;
                                 break;
@@ -430,9 +429,9 @@ namespace BinaryDomainConfiguration
                             // ResetToDefault(Guid) runs, because that method finds its slot by
                             // matching m_ProductGuid. A pad seen for the first time thus gets
                             // default bindings and is counted in g_NumPadSaveData.
-                            GlobalDefs.g_PadSaveData[GlobalDefs.g_NumPadSaveData].m_ProductGuid = pad1.mProductGuid;
-                            GlobalDefs.g_PadSaveData[GlobalDefs.g_NumPadSaveData].m_PadName = pad1.mProductName;
-                            ResetToDefault(pad1.mProductGuid);
+                            GlobalDefs.g_PadSaveData[GlobalDefs.g_NumPadSaveData].m_ProductGuid = inputDevice.mProductGuid;
+                            GlobalDefs.g_PadSaveData[GlobalDefs.g_NumPadSaveData].m_PadName = inputDevice.mProductName;
+                            ResetToDefault(inputDevice.mProductGuid);
                             ++GlobalDefs.g_NumPadSaveData;
                         }
                     }
@@ -462,15 +461,14 @@ namespace BinaryDomainConfiguration
                 m_MouseSensitivityScroll.Value = m_MouseSensitivity = GlobalDefs.g_KeyboardConfig.m_MouseSensitivity = 500;
                 
                 //Now find and match the controllers - if its a new conrtoller we need to put it in the list and set some auto default values here
-                foreach (PadInfo pad1 in m_InputDeviceList)
+                foreach (PadInfo inputDevice in m_InputDeviceList)
                 {
-                    if (pad1.mPadType == PadInfo.PAD_TYPE.PAD_TYPE_LEGACY)
+                    if (inputDevice.mPadType == PadInfo.PAD_TYPE.PAD_TYPE_LEGACY)
                     {
                         bool find = false;
-                        find = false;
                         foreach (PadSaveData save in GlobalDefs.g_PadSaveData)
                         {
-                            if (save.m_ProductGuid == pad1.mProductGuid)
+                            if (save.m_ProductGuid == inputDevice.mProductGuid)
                             {
                                 find = true;
                                 break;
@@ -479,14 +477,14 @@ namespace BinaryDomainConfiguration
 
                         if (!find)
                         {
-                            GlobalDefs.g_PadSaveData[GlobalDefs.g_NumPadSaveData].m_ProductGuid = pad1.mProductGuid;
-                            GlobalDefs.g_PadSaveData[GlobalDefs.g_NumPadSaveData].m_PadName = pad1.mProductName;
+                            GlobalDefs.g_PadSaveData[GlobalDefs.g_NumPadSaveData].m_ProductGuid = inputDevice.mProductGuid;
+                            GlobalDefs.g_PadSaveData[GlobalDefs.g_NumPadSaveData].m_PadName = inputDevice.mProductName;
                             // New pads start at sensitivity 4, inside the 1..8 pad range. The
                             // selection handler also falls back to 4 for any stored value outside
                             // that range.
                             GlobalDefs.g_PadSaveData[GlobalDefs.g_NumPadSaveData].m_Sensitiviy = 4;
                             ++GlobalDefs.g_NumPadSaveData;
-                            ResetToDefault(pad1.mProductGuid);
+                            ResetToDefault(inputDevice.mProductGuid);
                         }
                     }
                 }
@@ -512,16 +510,16 @@ namespace BinaryDomainConfiguration
                 switch (pad.mPadType)
                 {
                     case (PadInfo.PAD_TYPE.PAD_TYPE_KEYBOARD):
-                        #region Keyboard Confing
+                        #region Keyboard Config
 
                         if (BD_Keyboard.g_Keyboard.Poll())
                         {
                             sPressInfo pressInfo = BD_Keyboard.g_Keyboard.GetPressInfo();
                             int index = pressInfo.m_Index;
-                            // -1 means no key was down during this poll. Return is never accepted
-                            // as a binding.
+                            // -1 means no key was down during this poll. Esc and Return are never
+                            // accepted as a binding.
                             if (index != -1
-                                && index != 1 //unbind should also avoid scrolling in menus
+                                && index != (int)DIK_CODES.DIK_ESCAPE //unbind should also avoid scrolling in menus
                                 && index != (int)DIK_CODES.DIK_RETURN)
                             {
                                 foreach (ButtonConfig config in m_ButtonList)
@@ -661,7 +659,6 @@ namespace BinaryDomainConfiguration
                                             // triggers, Start and Select, which cannot take an
                                             // axis or rotation.
                                             bool found = false;
-                                            found = false;
                                             ButtonConfig minconfig = null;
                                             ButtonConfig maxconfig = null;
                                             if (config.mKeyID == KeyCaps.InputDataKey.INPUT_UP 
@@ -1032,15 +1029,15 @@ namespace BinaryDomainConfiguration
                         // RB, LT and RT default to mouse buttons 2, 1 and 0, with keyboard key 0
                         // left empty. All other actions default to a key, with -1 meaning no mouse
                         // button. These values must match the keyboard case of ResetToDefault().
-                        GlobalDefs.g_KeyboardConfig.m_KeyboardButtons[i] = ((uint)0); 
+                        GlobalDefs.g_KeyboardConfig.m_KeyboardButtons[i] = 0; 
                         GlobalDefs.g_KeyboardConfig.m_MouseButtons[i] = 2;
                         break;
                     case (KeyCaps.InputDataKey.INPUT_LT):
-                        GlobalDefs.g_KeyboardConfig.m_KeyboardButtons[i] = ((uint)0); 
+                        GlobalDefs.g_KeyboardConfig.m_KeyboardButtons[i] = 0; 
                         GlobalDefs.g_KeyboardConfig.m_MouseButtons[i] = 1;
                         break;
                     case (KeyCaps.InputDataKey.INPUT_RT):
-                        GlobalDefs.g_KeyboardConfig.m_KeyboardButtons[i] = ((uint)0); 
+                        GlobalDefs.g_KeyboardConfig.m_KeyboardButtons[i] = 0; 
                         GlobalDefs.g_KeyboardConfig.m_MouseButtons[i] = 0;
                         break;
                     case (KeyCaps.InputDataKey.INPUT_UP):
@@ -1270,17 +1267,17 @@ namespace BinaryDomainConfiguration
                                 config.ResetText();   
                                 break;
                             case (KeyCaps.InputDataKey.INPUT_RB):
-                                config.mKeyboardKey = ((uint)0); 
+                                config.mKeyboardKey = 0; 
                                 config.mMouseButton = 2;
                                 config.ResetText(); 
                                 break;
                             case (KeyCaps.InputDataKey.INPUT_LT):
-                                config.mKeyboardKey = ((uint)0); 
+                                config.mKeyboardKey = 0; 
                                 config.mMouseButton = 1;
                                 config.ResetText(); 
                                 break;
                             case (KeyCaps.InputDataKey.INPUT_RT):
-                                config.mKeyboardKey = ((uint)0); 
+                                config.mKeyboardKey = 0; 
                                 config.mMouseButton = 0;
                                 config.ResetText(); 
                                 break;
@@ -1354,7 +1351,7 @@ namespace BinaryDomainConfiguration
 
                 #endregion Keyboard Data
 
-                #region PS3 Data
+                #region Legacy Pad Data
                 case (PadInfo.PAD_TYPE.PAD_TYPE_LEGACY):
                     foreach (ButtonConfig config in m_ButtonList)
                     {
@@ -1503,7 +1500,7 @@ namespace BinaryDomainConfiguration
                     m_MouseSensitivityScroll.Value = 4;
 
                     break;
-                #endregion PS3 Data
+                #endregion Legacy Pad Data
             }
 
             CollectSaveData();
@@ -1713,7 +1710,7 @@ namespace BinaryDomainConfiguration
                     GlobalDefs.g_XboxSensitivity = m_XboxSensitivity;
                     break;
                 #endregion Xbox Data
-                #region PS3 Data
+                #region Legacy Pad Data
                 case (PadInfo.PAD_TYPE.PAD_TYPE_LEGACY):
                     //Write Controller Save Data
                         foreach (PadSaveData save in GlobalDefs.g_PadSaveData)
@@ -1744,7 +1741,7 @@ namespace BinaryDomainConfiguration
                             }
                         }
                     break;
-                #endregion PS3 Data
+                #endregion Legacy Pad Data
             }
 
             GlobalDefs.g_GraphicsConfig.m_ControlLayout = 0;
@@ -1824,7 +1821,7 @@ namespace BinaryDomainConfiguration
                         #endregion PS3 Device
 
                 case (PadInfo.PAD_TYPE.PAD_TYPE_LEGACY):
-                        #region PS3 Device
+                        #region Legacy Pad Device
                         FixLayout();
                         GetConfig(pad.mProductGuid);
 
@@ -1851,7 +1848,7 @@ namespace BinaryDomainConfiguration
                             }
                         }
                         break;
-                        #endregion PS3 Device
+                        #endregion Legacy Pad Device
             }
             SetFormText();
         }
@@ -1970,7 +1967,7 @@ namespace BinaryDomainConfiguration
                     m_ButtonReset.Show();
                     m_ButtonReset.Enabled = true;
                     break;
-                #endregion generic keyboard device
+                #endregion Keyboard Device
                 #region Xbox Device
                 case (PadInfo.PAD_TYPE.PAD_TYPE_XBOX):
                     //Hide the buttons and labels
@@ -2073,7 +2070,7 @@ namespace BinaryDomainConfiguration
 
                     // The picture comes from TextStore.LocalisedText, so it can differ by
                     // language.
-                    m_PictureBox.Image = TextStore.LocalisedText.m_XboxController;
+                    m_PictureBox.Image = LocalisedText.m_XboxController;
 
                     break;
                 #endregion Xbox Device

@@ -391,9 +391,7 @@ namespace BinaryDomainConfiguration
         public void Load_Form()
         {
 
-            int     iNumberOfAdapters;
-
-            iNumberOfAdapters = DllExterns._GetNumberOfAdapters();
+            int     iNumberOfAdapters = DllExterns._GetNumberOfAdapters();
             if (iNumberOfAdapters > 0)
             {
                 m_GraphicsAdapterList.Clear();
@@ -401,18 +399,18 @@ namespace BinaryDomainConfiguration
 
                 for(int i = 0; i < iNumberOfAdapters; i++)
                 {
-                    AdapterSettings     m_TempSettings = new AdapterSettings();
+                    AdapterSettings adapterSettings = new AdapterSettings();
 
                     // The native call fills fixed-size arrays. The resizes below shrink them to
                     // the reported counts, so Count() and the bound combos list only real entries.
-                    DllExterns._GetAdapterData(i, ref m_TempSettings);
+                    DllExterns._GetAdapterData(i, ref adapterSettings);
 
                     // pack arrays
-                    Array.Resize(ref m_TempSettings.m_Resolutions, m_TempSettings.m_NumberOfResolutions);
-                    Array.Resize(ref m_TempSettings.m_AAList, m_TempSettings.m_NumberOfAA);
+                    Array.Resize(ref adapterSettings.m_Resolutions, adapterSettings.m_NumberOfResolutions);
+                    Array.Resize(ref adapterSettings.m_AAList, adapterSettings.m_NumberOfAA);
 
                     // add it    
-                    m_GraphicsAdapterList.Add(m_TempSettings);
+                    m_GraphicsAdapterList.Add(adapterSettings);
 
                 }// End of FOr Loop
 
@@ -461,23 +459,21 @@ namespace BinaryDomainConfiguration
                 // adapter's vendor and device id.
                 if (GlobalDefs.g_bLoadedUserConfig == false)
                 {
-                    AdapterSettings CurrentAdapter;
-
-                    CurrentAdapter = m_GraphicsAdapterList[m_GraphicsAdapterCombo.SelectedIndex];
+                    AdapterSettings CurrentAdapter = m_GraphicsAdapterList[m_GraphicsAdapterCombo.SelectedIndex];
 
                     // There is no break, so a later matching entry overrides an earlier one. If
                     // none matches, every control keeps the first-item selection made above.
-                    foreach (sGraphicsDevice x in GlobalDefs.g_DefaultGraphicsCFGList)
+                    foreach (sGraphicsDevice defaults in GlobalDefs.g_DefaultGraphicsCFGList)
                     {
                         
-                            if((CurrentAdapter.m_DeviceId == x.m_DeviceId) && (CurrentAdapter.m_VendorId == x.m_VendorId))
+                            if((CurrentAdapter.m_DeviceId == defaults.m_DeviceId) && (CurrentAdapter.m_VendorId == defaults.m_VendorId))
                             {
                                 for(int i = 0 ; i < CurrentAdapter.m_Resolutions.Count(); i++)
                                 {
 
                                     // If no resolution matches exactly (height, width, refresh),
                                     // the first resolution stays selected.
-                                    if((CurrentAdapter.m_Resolutions[i].m_Height == x.m_Height) && (CurrentAdapter.m_Resolutions[i].m_Width == x.m_Width) && (CurrentAdapter.m_Resolutions[i].m_Refresh == x.m_Refresh))
+                                    if((CurrentAdapter.m_Resolutions[i].m_Height == defaults.m_Height) && (CurrentAdapter.m_Resolutions[i].m_Width == defaults.m_Width) && (CurrentAdapter.m_Resolutions[i].m_Refresh == defaults.m_Refresh))
                                     {
                                         m_ResolutionCombo.SelectedIndex = i;
                                         break;
@@ -486,13 +482,13 @@ namespace BinaryDomainConfiguration
 
                                 // Default-table values are used directly as combo indices and must
                                 // lie in 0..2.
-                                m_SSAOCombo.SelectedIndex = x.m_Ssao;
-                                m_ShadowQualityCombo.SelectedIndex = x.m_Shadow;
-                                m_AntiAliasCombo.SelectedIndex = x.m_AA;
+                                m_SSAOCombo.SelectedIndex = defaults.m_Ssao;
+                                m_ShadowQualityCombo.SelectedIndex = defaults.m_Shadow;
+                                m_AntiAliasCombo.SelectedIndex = defaults.m_AA;
 
-                                m_MotionBlur.Checked = (x.m_Motionblur == 1 ? true : false);
-                                m_WindowedCheck.Checked = (x.m_Windowed == 1 ? true : false);
-                                m_VSyncEnabled.Checked = (x.m_Vsync == 1 ? true : false);
+                                m_MotionBlur.Checked = defaults.m_Motionblur == 1;
+                                m_WindowedCheck.Checked = defaults.m_Windowed == 1;
+                                m_VSyncEnabled.Checked = defaults.m_Vsync == 1;
                             }
 
                     }

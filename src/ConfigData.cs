@@ -66,10 +66,10 @@ public struct sGraphicsDevice
 [StructLayout(LayoutKind.Sequential)]
 public class KeyboardConfig
 {
-    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 22)]
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)KeyCaps.InputDataKey.MAX_BUTTONS)]
     public UInt32[] m_KeyboardButtons;
 
-    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 22)]
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)KeyCaps.InputDataKey.MAX_BUTTONS)]
     public Int32[] m_MouseButtons;
 
     public int m_MouseSensitivity;

@@ -39,16 +39,15 @@ public struct PadSaveData
     public Guid m_ProductGuid;
     public int m_Sensitiviy;
 
-    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 22)]
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)KeyCaps.InputDataKey.MAX_BUTTONS)]
     public sSavePressInfo[] m_KeyCofig;
 
     public void Initialise()
     {
         m_ProductGuid = new Guid();
-        // The array length comes from MAX_BUTTONS (22) and must match the SizeConst of 22 above,
-        // so adding a button means raising both.
+        // The array length is MAX_BUTTONS, the SizeConst above.
         m_KeyCofig = new sSavePressInfo[(int)KeyCaps.InputDataKey.MAX_BUTTONS];
-        for(int i = 0; i < ((int)KeyCaps.InputDataKey.MAX_BUTTONS); i++)
+        for(int i = 0; i < (int)KeyCaps.InputDataKey.MAX_BUTTONS; i++)
         {
             m_KeyCofig[i] = new sSavePressInfo();
         }
@@ -318,10 +317,9 @@ public class KeyCaps
         System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitMap);
         g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
-        SizeF stringSize = new SizeF();
         // The layout width is four times the bitmap width so the oversized first font wraps as
         // little as possible before rescaling.
-        stringSize = g.MeasureString(Key, font, ((int)width) * 4, StringFormat.GenericTypographic);
+        SizeF stringSize = g.MeasureString(Key, font, ((int)width) * 4, StringFormat.GenericTypographic);
 
         // Rescales the font so the measured text height matches the bitmap height. With height 32
         // the first font is 128pt; if that measures 150 px tall, the new size is 128 * 32 / 150,
@@ -340,10 +338,9 @@ public class KeyCaps
         // clipped equally.
         g.DrawString(Key, font, System.Drawing.Brushes.White, new PointF(((float)width - stringSize.Width) / 2, ((float)height - stringSize.Height) / 2), StringFormat.GenericTypographic);
 
-        System.Drawing.Rectangle rect;
         // The text is centred, so the whole bitmap is locked. LockBits needs a rectangle inside
         // the bitmap.
-        rect = new System.Drawing.Rectangle(0, 0, bitMap.Width, bitMap.Height);
+        System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, bitMap.Width, bitMap.Height);
         rect.Height = Math.Min(rect.Height, bitMap.Height);
         rect.Width = Math.Min(rect.Width, bitMap.Width);
 

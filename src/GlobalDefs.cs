@@ -37,8 +37,8 @@ public class GlobalDefs
         g_NumPadSaveData = 0;
         
         // New arrays start zero-filled, so every one of the 22 bindings is cleared.
-        g_KeyboardConfig.m_KeyboardButtons = new UInt32[22];
-        g_KeyboardConfig.m_MouseButtons =    new Int32[22];
+        g_KeyboardConfig.m_KeyboardButtons = new UInt32[(int)KeyCaps.InputDataKey.MAX_BUTTONS];
+        g_KeyboardConfig.m_MouseButtons =    new Int32[(int)KeyCaps.InputDataKey.MAX_BUTTONS];
         g_bLoadedUserConfig = false;
 
         g_XboxSensitivity = 4;

@@ -94,7 +94,7 @@ public class KeyCapSheet
         // cannot tell the two sides apart.
         string lshift = "⇪";
         string rshift = "⇪";
-        string ent = "⇧";
+        string up = "⇧";
         string down = "⇩";
         string left = "⇦";
         string right = "⇨";
@@ -122,7 +122,7 @@ public class KeyCapSheet
             case DIK.RCONTROL: return rctl;
             case DIK.LMENU: return lalt;
             case DIK.RMENU: return ralt;
-            case DIK.UP: return ent;
+            case DIK.UP: return up;
             case DIK.DOWN: return down;
             case DIK.LEFT: return left;
             case DIK.RIGHT: return right;

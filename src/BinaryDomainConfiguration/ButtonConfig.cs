@@ -89,11 +89,11 @@ namespace BinaryDomainConfiguration
                     {
                         // A separate press info is used so the name lookup leaves mPressInfo
                         // unchanged.
-                        sPressInfo _sPressInfo = new sPressInfo();
-                        _sPressInfo.m_Index = (int)mKeyboardKey;
-                        _sPressInfo.m_Type = sPressInfo.PressType.PT_Button;
-                        BD_Keyboard.g_Keyboard.GetInputName(ref _sPressInfo);
-                        mButtonHandle.Text = _sPressInfo.m_tszName;
+                        sPressInfo keyInfo = new sPressInfo();
+                        keyInfo.m_Index = (int)mKeyboardKey;
+                        keyInfo.m_Type = sPressInfo.PressType.PT_Button;
+                        BD_Keyboard.g_Keyboard.GetInputName(ref keyInfo);
+                        mButtonHandle.Text = keyInfo.m_tszName;
                     }
                     else
                     {

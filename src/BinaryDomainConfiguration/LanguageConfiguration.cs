@@ -85,10 +85,7 @@ namespace BinaryDomainConfiguration
 				// 0 picks the local language, and any other value picks English.
 				if (m_VoiceLanguageCombo.Items.Count > 1)
 				{
-					
-                    int Voice_Value = GlobalDefs.g_SystemConfigFile.m_VoiceLanguage;
-
-                    if (Voice_Value == 0)
+                    if (GlobalDefs.g_SystemConfigFile.m_VoiceLanguage == 0)
                     {
                         m_VoiceLanguageCombo.SelectedIndex = 0;
                     }

@@ -191,13 +191,13 @@ namespace BinaryDomainConfiguration
             // Form Input Drop-Down
             // -------------------------
 
-            InputAudioDevice InputAudioDevice = new InputAudioDevice();
+            InputAudioDevice oNoInputAudioDevice = new InputAudioDevice();
             // The None entry is always at index 0 of the input list, even when no devices are
             // found.
-            InputAudioDevice.m_Description = TextStore.LocalisedText.None;
-            InputAudioDevice.AudioGuid = GlobalDefs.GUID_NONE;
+            oNoInputAudioDevice.m_Description = TextStore.LocalisedText.None;
+            oNoInputAudioDevice.AudioGuid = GlobalDefs.GUID_NONE;
 
-            m_InputAudioAdapterList.Add(InputAudioDevice);
+            m_InputAudioAdapterList.Add(oNoInputAudioDevice);
 
             if (iNumInputAudioDevices > 0)
             {
